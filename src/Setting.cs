@@ -291,7 +291,7 @@ public class Setting
 
     public static bool isEndGameAdEnabled
     {
-        get { return UserPrefs.GetInt("isEndGameAdEnabled", 0) == 0; }
+        get { return UserPrefs.GetInt("isEndGameAdEnabled", 0) == 1; }
         set { UserPrefs.SetInt("isEndGameAdEnabled", value ? 1 : 0); }
     }
 
@@ -629,8 +629,20 @@ public class Setting
         return OldPrime31.Json.jsonEncode(ht);
     }
 
+    /// <summary>
+    /// Puts the catalogue back to its built-in values: the stored per-item keys that SetStoreItems
+    /// reads are deleted and the catalogue is built again. SetStoreItems must have run first.
+    /// </summary>
     public static void ResetItems()
     {
+        string[] kinds = { "Stadium", "Ball", "Jersey", "Crampon" };
+        StoreItem[][] lists = { storeStadium, storeBall, storeJersey, storeCrampon };
+        for (int k = 0; k < kinds.Length; k++)
+            for (int n = 0; n < lists[k].Length; n++)
+                foreach (string field in new string[] { "_Price", "_Lock", "_Open", "_Avl" })
+                    UserPrefs.DeleteKey(kinds[k] + n + field);
+
+        SetStoreItems();
     }
 
     /// <summary>
@@ -868,10 +880,12 @@ public class Setting
 
     public static void CreateAdMob()
     {
+        Prime31.AdMobAndroid.createBanner(admob_android_banner_ad);
     }
 
     public static void ShowAdMob()
     {
+        Prime31.AdMobAndroid.hideBanner(false);
     }
 
     public static void HideAdMob()
