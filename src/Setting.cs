@@ -125,7 +125,7 @@ public class Setting
     /// </summary>
     public static int lastCoins
     {
-        get { return UserPrefs.GetInt("PlayerCoins", 1145589076); }
+        get { return UserPrefs.GetInt("PlayerCoins", defaultCoins); }
         // The setter clamps negative values, so spending more than the balance leaves zero. For
         // example, setting -50 stores 0. playerTicket has no such clamp.
         set { UserPrefs.SetInt("PlayerCoins", Mathf.Max(0, value)); }

@@ -5,6 +5,7 @@ public class PersistedValueTests : SettingTestBase
     [Fact]
     public void ValuesAreClampedAsWrittenAndReadBackAfterARestart()
     {
+        Assert.Equal(Setting.defaultCoins, Setting.lastCoins);
         Setting.lastCoins = -50;
         Setting.playerTicket = -50;
         Assert.Equal(0, Setting.lastCoins);
