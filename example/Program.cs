@@ -8,7 +8,7 @@ Screen.height = args.Length > 1 ? int.Parse(args[1]) : 720;
 
 Setting.Init();
 
-Console.WriteLine("Launch: " + UserPrefs.GetInt("Run", 0));
+Console.WriteLine("Launch: " + PlayerPrefs.GetInt("Run", 0));
 Console.WriteLine("Player: " + Setting.playerName);
 Console.WriteLine("Sale: " + Setting.currentSalePackage + " until " + Setting.salePackageEndTime);
 for (int i = 0; i < 5; i++)

@@ -1,6 +1,6 @@
 /// <summary>
 /// One of the five missions in play: a list entry with its target scaled by levelCycle, the
-/// progress counters, and the done and reward flags stored in UserPrefs as ints.
+/// progress counters, and the done and reward flags stored in PlayerPrefs as ints.
 /// </summary>
 public class ActiveMission
 {

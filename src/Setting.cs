@@ -2,7 +2,7 @@
  * Holds the game's shared static state and the code that loads it at startup. Init must run first:
  * it builds the five active missions, picks the render quality, moves the timed sale offer along,
  * starts billing, loads or makes the player's name, and builds the store catalogue, and only then
- * sets isInit. Properties backed by UserPrefs survive restarts, while plain static fields start
+ * sets isInit. Properties backed by PlayerPrefs survive restarts, while plain static fields start
  * fresh on each launch. Missions are read and written under keys built from missionIndex and
  * levelCycle, so InitMissions, SaveData and GetNewForCompleteds must use the same key formula.
  * Mission texts come from localized templates whose placeholders are filled with the mission's
@@ -53,7 +53,7 @@ public class Setting
 
     /// <summary>
     /// The plain fields from here on live only for the current session and reset on every launch.
-    /// Init sets currentPage to Home and loads currentDifficulty from UserPrefs. The rest are set
+    /// Init sets currentPage to Home and loads currentDifficulty from PlayerPrefs. The rest are set
     /// by callers.
     /// </summary>
     public static MenuPages currentPage;
@@ -104,7 +104,7 @@ public class Setting
     public static int directMissionID;
 
     /// <summary>
-    /// Init fills both fields from UserPrefs. The end time is in seconds since 1970, so it can be
+    /// Init fills both fields from PlayerPrefs. The end time is in seconds since 1970, so it can be
     /// compared directly with the timestamp Init computes.
     /// </summary>
     public static SalePackage currentSalePackage;
@@ -120,33 +120,33 @@ public class Setting
     public static int[] activeMissionsDone = new int[5];
     
     /// <summary>
-    /// The coin balance is read from UserPrefs on each access, so every read and write goes to
+    /// The coin balance is read from PlayerPrefs on each access, so every read and write goes to
     /// storage rather than to a cached value.
     /// </summary>
     public static int lastCoins
     {
-        get { return UserPrefs.GetInt("PlayerCoins", defaultCoins); }
+        get { return PlayerPrefs.GetInt("PlayerCoins", defaultCoins); }
         // The setter clamps negative values, so spending more than the balance leaves zero. For
         // example, setting -50 stores 0. playerTicket has no such clamp.
-        set { UserPrefs.SetInt("PlayerCoins", Mathf.Max(0, value)); }
+        set { PlayerPrefs.SetInt("PlayerCoins", Mathf.Max(0, value)); }
     }
 
     public static int currentStadium
     {
-        get { return UserPrefs.GetInt("Stadium", 0); }
-        set { UserPrefs.SetInt("Stadium", value); }
+        get { return PlayerPrefs.GetInt("Stadium", 0); }
+        set { PlayerPrefs.SetInt("Stadium", value); }
     }
 
     public static int currentBall
     {
-        get { return UserPrefs.GetInt("Ball", 0); }
-        set { UserPrefs.SetInt("Ball", value); }
+        get { return PlayerPrefs.GetInt("Ball", 0); }
+        set { PlayerPrefs.SetInt("Ball", value); }
     }
 
     public static int currentJersey
     {
-        get { return UserPrefs.GetInt("Jersey", 0); }
-        set { UserPrefs.SetInt("Jersey", value); }
+        get { return PlayerPrefs.GetInt("Jersey", 0); }
+        set { PlayerPrefs.SetInt("Jersey", value); }
     }
 
     public static int currentCrampon
@@ -154,14 +154,14 @@ public class Setting
         // If nothing is stored yet, each read returns a fresh random value from 0 to 7, because
         // Random.Range with int bounds excludes the upper bound. After SetStoreItems has written
         // the key, the stored value is returned instead.
-        get { return UserPrefs.GetInt("Crampon", UnityEngine.Random.Range(0, 8)); }
-        set { UserPrefs.SetInt("Crampon", value); }
+        get { return PlayerPrefs.GetInt("Crampon", UnityEngine.Random.Range(0, 8)); }
+        set { PlayerPrefs.SetInt("Crampon", value); }
     }
 
     public static int currentSkin
     {
-        get { return UserPrefs.GetInt("Skin", 0); }
-        set { UserPrefs.SetInt("Skin", value); }
+        get { return PlayerPrefs.GetInt("Skin", 0); }
+        set { PlayerPrefs.SetInt("Skin", value); }
     }
     
     /// <summary>
@@ -170,20 +170,20 @@ public class Setting
     /// </summary>
     public static int is_admob_enabled
     {
-        get { return UserPrefs.GetInt("is_admob_enabled", 0); }
-        set { UserPrefs.SetInt("is_admob_enabled", value); }
+        get { return PlayerPrefs.GetInt("is_admob_enabled", 0); }
+        set { PlayerPrefs.SetInt("is_admob_enabled", value); }
     }
 
     public static int admob_show_frequency
     {
-        get { return UserPrefs.GetInt("admob_show_frequency", 3); }
-        set { UserPrefs.SetInt("admob_show_frequency", value); }
+        get { return PlayerPrefs.GetInt("admob_show_frequency", 3); }
+        set { PlayerPrefs.SetInt("admob_show_frequency", value); }
     }
 	
 	public static int game_play_count
     {
-        get { return UserPrefs.GetInt("game_play_count", 0); }
-        set { UserPrefs.SetInt("game_play_count", value); }
+        get { return PlayerPrefs.GetInt("game_play_count", 0); }
+        set { PlayerPrefs.SetInt("game_play_count", value); }
     }
 	public static string chartboost_android_appid = "YOUR_CHARTBOOST_ANDROID_APP_ID";
     public static string chartboost_android_secret = "YOUR_CHARTBOOST_ANDROID_APP_SIGNATURE";
@@ -207,7 +207,7 @@ public class Setting
     
     public static int playerRank
     {
-        get { return UserPrefs.GetInt("PlayerRank", 1); }
+        get { return PlayerPrefs.GetInt("PlayerRank", 1); }
 		set
         {
             // The achievement at index 5 is unlocked on every write of a rank of 20 or more, not
@@ -217,94 +217,94 @@ public class Setting
             {
                 UnlockAchievement(5);
             }
-            UserPrefs.SetInt("PlayerRank", value);
+            PlayerPrefs.SetInt("PlayerRank", value);
         }
     }
 
     public static string avatar_url
     {
-        get { return UserPrefs.GetString("avatar_url", string.Empty); }
-        set { UserPrefs.SetString("avatar_url", value); }
+        get { return PlayerPrefs.GetString("avatar_url", string.Empty); }
+        set { PlayerPrefs.SetString("avatar_url", value); }
     }
 
     public static int playerXP
     {
-        get { return UserPrefs.GetInt("PlayerXP", 0); }
-        set { UserPrefs.SetInt("PlayerXP", value); }
+        get { return PlayerPrefs.GetInt("PlayerXP", 0); }
+        set { PlayerPrefs.SetInt("PlayerXP", value); }
     }
 
     public static int loginBonusFacebook
     {
-        get { return UserPrefs.GetInt("loginBonusFacebook", 0); }
-        set { UserPrefs.SetInt("loginBonusFacebook", value); }
+        get { return PlayerPrefs.GetInt("loginBonusFacebook", 0); }
+        set { PlayerPrefs.SetInt("loginBonusFacebook", value); }
     }
 
     public static int loginBonusGoogle
     {
-        get { return UserPrefs.GetInt("loginBonusGoogle", 0); }
-        set { UserPrefs.SetInt("loginBonusGoogle", value); }
+        get { return PlayerPrefs.GetInt("loginBonusGoogle", 0); }
+        set { PlayerPrefs.SetInt("loginBonusGoogle", value); }
     }
     
     public static int playerTicket
     {
-        get { return UserPrefs.GetInt("PlayerTicket", 1145589076); }
-        set { UserPrefs.SetInt("PlayerTicket", value); }
+        get { return PlayerPrefs.GetInt("PlayerTicket", 1145589076); }
+        set { PlayerPrefs.SetInt("PlayerTicket", value); }
     }
 
     public static int multiPlayCount
     {
-        get { return UserPrefs.GetInt("MultiPlayCount", 0); }
-        set { UserPrefs.SetInt("MultiPlayCount", value); }
+        get { return PlayerPrefs.GetInt("MultiPlayCount", 0); }
+        set { PlayerPrefs.SetInt("MultiPlayCount", value); }
     }
 
     public static int bonusPlayCount
     {
-        get { return UserPrefs.GetInt("bonusPlayCount", 0); }
-        set { UserPrefs.SetInt("bonusPlayCount", value); }
+        get { return PlayerPrefs.GetInt("bonusPlayCount", 0); }
+        set { PlayerPrefs.SetInt("bonusPlayCount", value); }
     }
 
     public static int firstPushTime
     {
         // The default is 24*3600 = 86400, one day in seconds. secondPushTime below defaults to
         // 24*7*3600 = 604800, one week.
-        get { return UserPrefs.GetInt("firstPushTime", 24 * 3600); }
-        set { UserPrefs.SetInt("firstPushTime", value); }
+        get { return PlayerPrefs.GetInt("firstPushTime", 24 * 3600); }
+        set { PlayerPrefs.SetInt("firstPushTime", value); }
     }
 
     public static int firstPushId
     {
-        get { return UserPrefs.GetInt("firstPushId", 0); }
-        set { UserPrefs.SetInt("firstPushId", value); }
+        get { return PlayerPrefs.GetInt("firstPushId", 0); }
+        set { PlayerPrefs.SetInt("firstPushId", value); }
     }
 
     public static int secondPushTime
     {
-        get { return UserPrefs.GetInt("secondPushTime", 24 * 7 * 3600); }
-        set { UserPrefs.SetInt("secondPushTime", value); }
+        get { return PlayerPrefs.GetInt("secondPushTime", 24 * 7 * 3600); }
+        set { PlayerPrefs.SetInt("secondPushTime", value); }
     }
 
     public static int secondPushId
     {
-        get { return UserPrefs.GetInt("secondPushId", 0); }
-        set { UserPrefs.SetInt("secondPushId", value); }
+        get { return PlayerPrefs.GetInt("secondPushId", 0); }
+        set { PlayerPrefs.SetInt("secondPushId", value); }
     }
 
     public static bool isEndGameAdEnabled
     {
-        get { return UserPrefs.GetInt("isEndGameAdEnabled", 0) == 1; }
-        set { UserPrefs.SetInt("isEndGameAdEnabled", value ? 1 : 0); }
+        get { return PlayerPrefs.GetInt("isEndGameAdEnabled", 0) == 1; }
+        set { PlayerPrefs.SetInt("isEndGameAdEnabled", value ? 1 : 0); }
     }
 
     public static string EndGameAdImageUrl
     {
-        get { return UserPrefs.GetString("EndGameAdImageUrl", string.Empty); }
-        set { UserPrefs.SetString("EndGameAdImageUrl", value); }
+        get { return PlayerPrefs.GetString("EndGameAdImageUrl", string.Empty); }
+        set { PlayerPrefs.SetString("EndGameAdImageUrl", value); }
     }
 
     public static string EndGameAdTargetUrl
     {
-        get { return UserPrefs.GetString("EndGameAdTargetUrl", string.Empty); }
-        set { UserPrefs.SetString("EndGameAdTargetUrl", value); }
+        get { return PlayerPrefs.GetString("EndGameAdTargetUrl", string.Empty); }
+        set { PlayerPrefs.SetString("EndGameAdTargetUrl", value); }
     }
 
     public static bool updateMessageShown = false;
@@ -320,8 +320,8 @@ public class Setting
 	public static bool promotionCoinGiven
     {
         // Only a stored 1 reads as true. A missing key, or any other number, reads as false.
-        get { return UserPrefs.GetInt("promotionCoinGiven", 0) == 1; }
-        set { UserPrefs.SetInt("promotionCoinGiven", (value ? 1 : 0)); }
+        get { return PlayerPrefs.GetInt("promotionCoinGiven", 0) == 1; }
+        set { PlayerPrefs.SetInt("promotionCoinGiven", (value ? 1 : 0)); }
     }
   
     public static bool menuFromMission = false;
@@ -373,32 +373,32 @@ public class Setting
         
         // Counts launches. Because the value is read back after it is incremented, the very first
         // launch sees 1.
-        UserPrefs.SetInt("Run", UserPrefs.GetInt("Run", 0) + 1);
-        if (UserPrefs.GetInt("Run", 0) == 1)
+        PlayerPrefs.SetInt("Run", PlayerPrefs.GetInt("Run", 0) + 1);
+        if (PlayerPrefs.GetInt("Run", 0) == 1)
         {
             currentSalePackage = SalePackage.StarterPack;
             // Seconds since 1970 as an int. On the first run the starter pack lasts two days: a
             // timestamp of 1,000,000 gives an end time of 1,000,000 + 172,800 = 1,172,800.
             int unixTimestamp = (int)(System.DateTime.Now.Subtract(new System.DateTime(1970, 1, 1))).TotalSeconds;
             salePackageEndTime = unixTimestamp + 2 * 24 * 3600;
-            UserPrefs.SetInt("currentSalePackage", (int)currentSalePackage);
-            UserPrefs.SetInt("salePackageEndTime", salePackageEndTime);
+            PlayerPrefs.SetInt("currentSalePackage", (int)currentSalePackage);
+            PlayerPrefs.SetInt("salePackageEndTime", salePackageEndTime);
         }
         else
         {
             // A stored package of 0 means there is no offer to track. In that case the sale fields
             // keep their starting values and nothing is rotated.
-            if (UserPrefs.GetInt("currentSalePackage", 0) != 0)
+            if (PlayerPrefs.GetInt("currentSalePackage", 0) != 0)
             {
                 int unixTimestamp = (int)(System.DateTime.Now.Subtract(new System.DateTime(1970, 1, 1))).TotalSeconds;
                 // The offer has expired. What happens next depends on how long ago it expired.
-                if (unixTimestamp >= UserPrefs.GetInt("salePackageEndTime", 0))
+                if (unixTimestamp >= PlayerPrefs.GetInt("salePackageEndTime", 0))
                 {
                     // For the first day after expiry no offer is shown. The stored package and end
                     // time stay unchanged, so a later launch still knows which offer came last.
                     // For example, with an end time of 1,172,800, a launch at 1,200,000 shows
                     // nothing.
-                    if (unixTimestamp < UserPrefs.GetInt("salePackageEndTime", 0) + 24 * 3600)
+                    if (unixTimestamp < PlayerPrefs.GetInt("salePackageEndTime", 0) + 24 * 3600)
                     {
                         currentSalePackage = SalePackage.None;
                         salePackageEndTime = 0;
@@ -410,27 +410,27 @@ public class Setting
                         // CheapTicket, then back to CheapCoin, so the starter pack never returns.
                         // For example, a launch at 1,300,000 after a starter pack moves to
                         // CheapCoin ending at 1,386,400.
-                        currentSalePackage = (SalePackage)UserPrefs.GetInt("currentSalePackage", 1);
+                        currentSalePackage = (SalePackage)PlayerPrefs.GetInt("currentSalePackage", 1);
                         if (currentSalePackage == SalePackage.StarterPack)
                         {
                             currentSalePackage = SalePackage.CheapCoin;
                             salePackageEndTime = unixTimestamp + 24 * 3600;
-                            UserPrefs.SetInt("currentSalePackage", (int)currentSalePackage);
-                            UserPrefs.SetInt("salePackageEndTime", salePackageEndTime);
+                            PlayerPrefs.SetInt("currentSalePackage", (int)currentSalePackage);
+                            PlayerPrefs.SetInt("salePackageEndTime", salePackageEndTime);
                         }
                         else if (currentSalePackage == SalePackage.CheapCoin)
                         {
                             currentSalePackage = SalePackage.CheapTicket;
                             salePackageEndTime = unixTimestamp + 24 * 3600;
-                            UserPrefs.SetInt("currentSalePackage", (int)currentSalePackage);
-                            UserPrefs.SetInt("salePackageEndTime", salePackageEndTime);
+                            PlayerPrefs.SetInt("currentSalePackage", (int)currentSalePackage);
+                            PlayerPrefs.SetInt("salePackageEndTime", salePackageEndTime);
                         }
                         else if (currentSalePackage == SalePackage.CheapTicket)
                         {
                             currentSalePackage = SalePackage.CheapCoin;
                             salePackageEndTime = unixTimestamp + 24 * 3600;
-                            UserPrefs.SetInt("currentSalePackage", (int)currentSalePackage);
-                            UserPrefs.SetInt("salePackageEndTime", salePackageEndTime);
+                            PlayerPrefs.SetInt("currentSalePackage", (int)currentSalePackage);
+                            PlayerPrefs.SetInt("salePackageEndTime", salePackageEndTime);
                         }
                     }
                 }
@@ -438,13 +438,13 @@ public class Setting
                 {
                     // The offer is still running, so the stored package and end time are loaded as
                     // they are.
-                    currentSalePackage = (SalePackage)UserPrefs.GetInt("currentSalePackage", 0);
-                    salePackageEndTime = UserPrefs.GetInt("salePackageEndTime", 0);
+                    currentSalePackage = (SalePackage)PlayerPrefs.GetInt("currentSalePackage", 0);
+                    salePackageEndTime = PlayerPrefs.GetInt("salePackageEndTime", 0);
                 }
             }
         }
 
-        currentDifficulty = UserPrefs.GetInt("Difficulty", 0);
+        currentDifficulty = PlayerPrefs.GetInt("Difficulty", 0);
         currentPage = MenuPages.Home;
         
         // Starts the billing wrapper with the Play billing key. It also turns on automatic
@@ -454,19 +454,19 @@ public class Setting
         
         // playerId falls back to "0" when no id has been stored.
         deviceId = SystemInfo.deviceUniqueIdentifier;
-        playerId = UserPrefs.GetString("PlayerId", "0");
+        playerId = PlayerPrefs.GetString("PlayerId", "0");
         // If no name is stored yet, one is made in the form "Player" plus a six-digit number
         // (100000 to 999998, since the upper bound is excluded) and saved. A name already held in
         // memory is saved instead of a random one.
-        if (UserPrefs.GetString("PlayerName", string.Empty) == string.Empty)
+        if (PlayerPrefs.GetString("PlayerName", string.Empty) == string.Empty)
         {
             if (playerName == string.Empty)
                 playerName = "Player" + UnityEngine.Random.Range(100000, 999999);
-            UserPrefs.SetString("PlayerName", playerName);
+            PlayerPrefs.SetString("PlayerName", playerName);
         }
         else
         {
-            playerName = UserPrefs.GetString("PlayerName", string.Empty);
+            playerName = PlayerPrefs.GetString("PlayerName", string.Empty);
         }
 
         // This runs after the prefs-based setup, so the catalogue is built from the latest stored
@@ -489,93 +489,93 @@ public class Setting
 
     /// <summary>
     /// Rebuilds all five catalogue arrays from scratch. For each item, a literal default is passed
-    /// to UserPrefs.GetInt under a per-item key such as "Ball4_Price", so a stored value replaces
+    /// to PlayerPrefs.GetInt under a per-item key such as "Ball4_Price", so a stored value replaces
     /// the built-in one. The method also writes the current selection for each category back to
-    /// UserPrefs, which means the selection keys exist after the first call.
+    /// PlayerPrefs, which means the selection keys exist after the first call.
     /// </summary>
     public static void SetStoreItems()
     {
         storeStadium = new StoreItem[2];
-        storeStadium[0] = new StoreItem(0, "Texture/stadium_0", 0, UserPrefs.GetInt("Stadium0_Price", 0), UserPrefs.GetInt("Stadium0_Lock", 0), UserPrefs.GetInt("Stadium0_Open", 0), UserPrefs.GetInt("Stadium0_Avl", 1));
-        storeStadium[1] = new StoreItem(1, "Texture/stadium_1", 0, UserPrefs.GetInt("Stadium1_Price", 0), UserPrefs.GetInt("Stadium1_Lock", 0), UserPrefs.GetInt("Stadium1_Open", 0), UserPrefs.GetInt("Stadium1_Avl", 1));
+        storeStadium[0] = new StoreItem(0, "Texture/stadium_0", 0, PlayerPrefs.GetInt("Stadium0_Price", 0), PlayerPrefs.GetInt("Stadium0_Lock", 0), PlayerPrefs.GetInt("Stadium0_Open", 0), PlayerPrefs.GetInt("Stadium0_Avl", 1));
+        storeStadium[1] = new StoreItem(1, "Texture/stadium_1", 0, PlayerPrefs.GetInt("Stadium1_Price", 0), PlayerPrefs.GetInt("Stadium1_Lock", 0), PlayerPrefs.GetInt("Stadium1_Open", 0), PlayerPrefs.GetInt("Stadium1_Avl", 1));
         // This writes back the stored stadium, or 0 if none. On the first run it saves 0, so the
         // key exists from then on.
-        currentStadium = UserPrefs.GetInt("Stadium", 0);
+        currentStadium = PlayerPrefs.GetInt("Stadium", 0);
         
         // There are 27 ball entries, and each one's position in the array equals its id. The
         // prices start free for the first four balls and rise to 5,000,000 for the last. From ball
         // 11 onward, the string argument carries a label such as "doubleCombo"; earlier balls pass
         // an empty string.
         storeBall = new StoreItem[27];
-        storeBall[0] = new StoreItem(0, "Texture/ball_0", 0, UserPrefs.GetInt("Ball0_Price", 0), 0, UserPrefs.GetInt("Ball0_Lock", 0), UserPrefs.GetInt("Ball0_Open", 0), UserPrefs.GetInt("Ball0_Avl", 1), "", 50);
-        storeBall[1] = new StoreItem(1, "Texture/ball_1", 0, UserPrefs.GetInt("Ball1_Price", 0), 0, UserPrefs.GetInt("Ball1_Lock", 0), UserPrefs.GetInt("Ball1_Open", 0), UserPrefs.GetInt("Ball1_Avl", 1), "", 60);
-        storeBall[2] = new StoreItem(2, "Texture/ball_2", 0, UserPrefs.GetInt("Ball2_Price", 0), 0, UserPrefs.GetInt("Ball2_Lock", 0), UserPrefs.GetInt("Ball2_Open", 0), UserPrefs.GetInt("Ball2_Avl", 1), "", 65);
-        storeBall[3] = new StoreItem(3, "Texture/ball_3", 0, UserPrefs.GetInt("Ball3_Price", 0), 0, UserPrefs.GetInt("Ball3_Lock", 0), UserPrefs.GetInt("Ball3_Open", 0), UserPrefs.GetInt("Ball3_Avl", 1), "", 70);
-        storeBall[4] = new StoreItem(4, "Texture/ball_4", 0, UserPrefs.GetInt("Ball4_Price", 5000), 0, UserPrefs.GetInt("Ball4_Lock", 0), UserPrefs.GetInt("Ball4_Open", 0), UserPrefs.GetInt("Ball4_Avl", 1), "", 75);
-        storeBall[5] = new StoreItem(5, "Texture/ball_5", 0, UserPrefs.GetInt("Ball5_Price", 20000), 0, UserPrefs.GetInt("Ball5_Lock", 0), UserPrefs.GetInt("Ball5_Open", 0), UserPrefs.GetInt("Ball5_Avl", 1), "", 80);
-        storeBall[6] = new StoreItem(6, "Texture/ball_6", 0, UserPrefs.GetInt("Ball6_Price", 20000), 0, UserPrefs.GetInt("Ball6_Lock", 0), UserPrefs.GetInt("Ball6_Open", 0), UserPrefs.GetInt("Ball6_Avl", 1), "", 85);
-        storeBall[7] = new StoreItem(7, "Texture/ball_7", 12, UserPrefs.GetInt("Ball7_Price", 50000), 0, UserPrefs.GetInt("Ball7_Lock", 0), UserPrefs.GetInt("Ball7_Open", 0), UserPrefs.GetInt("Ball7_Avl", 1), "", 90);
-        storeBall[8] = new StoreItem(8, "Texture/ball_8", 15, UserPrefs.GetInt("Ball8_Price", 50000), 0, UserPrefs.GetInt("Ball8_Lock", 0), UserPrefs.GetInt("Ball8_Open", 0), UserPrefs.GetInt("Ball8_Avl", 1), "", 95);
-        storeBall[9] = new StoreItem(9, "Texture/ball_9", 21, UserPrefs.GetInt("Ball9_Price", 80000), 0, UserPrefs.GetInt("Ball9_Lock", 0), UserPrefs.GetInt("Ball9_Open", 0), UserPrefs.GetInt("Ball9_Avl", 1), "", 100);
-        storeBall[10] = new StoreItem(10, "Texture/ball_10", 27, UserPrefs.GetInt("Ball10_Price", 100000), 0, UserPrefs.GetInt("Ball10_Lock", 0), UserPrefs.GetInt("Ball10_Open", 0), UserPrefs.GetInt("Ball10_Avl", 1), "", 100);
-        storeBall[11] = new StoreItem(11, "Texture/ball_11", 30, UserPrefs.GetInt("Ball11_Price", 200000), 0, UserPrefs.GetInt("Ball11_Lock", 0), UserPrefs.GetInt("Ball11_Open", 0), UserPrefs.GetInt("Ball11_Avl", 1), "scoresDoubleInDribbling", 100);
-        storeBall[12] = new StoreItem(12, "Texture/ball_12", 35, UserPrefs.GetInt("Ball12_Price", 300000), 0, UserPrefs.GetInt("Ball12_Lock", 0), UserPrefs.GetInt("Ball12_Open", 0), UserPrefs.GetInt("Ball12_Avl", 1), "doubleCombo", 100);
-        storeBall[13] = new StoreItem(13, "Texture/ball_13", 40, UserPrefs.GetInt("Ball13_Price", 300000), 0, UserPrefs.GetInt("Ball13_Lock", 0), UserPrefs.GetInt("Ball13_Open", 0), UserPrefs.GetInt("Ball13_Avl", 1), "doubleCombo", 100);
-        storeBall[14] = new StoreItem(14, "Texture/ball_14", 40, UserPrefs.GetInt("Ball14_Price", 400000), 0, UserPrefs.GetInt("Ball14_Lock", 0), UserPrefs.GetInt("Ball14_Open", 0), UserPrefs.GetInt("Ball14_Avl", 1), "doubleBonus", 100);
-        storeBall[15] = new StoreItem(15, "Texture/ball_15", 50, UserPrefs.GetInt("Ball15_Price", 500000), 0, UserPrefs.GetInt("Ball15_Lock", 0), UserPrefs.GetInt("Ball15_Open", 0), UserPrefs.GetInt("Ball15_Avl", 1), "doubleBonus", 100);
-        storeBall[16] = new StoreItem(16, "Texture/ball_16", 50, UserPrefs.GetInt("Ball16_Price", 500000), 0, UserPrefs.GetInt("Ball16_Lock", 0), UserPrefs.GetInt("Ball16_Open", 0), UserPrefs.GetInt("Ball16_Avl", 1), "doubleCoinMission", 100);
-        storeBall[17] = new StoreItem(17, "Texture/ball_17", 65, UserPrefs.GetInt("Ball17_Price", 600000), 0, UserPrefs.GetInt("Ball17_Lock", 0), UserPrefs.GetInt("Ball17_Open", 0), UserPrefs.GetInt("Ball17_Avl", 1), "doubleCoinMission", 100);
-        storeBall[18] = new StoreItem(18, "Texture/ball_18", 65, UserPrefs.GetInt("Ball18_Price", 600000), 0, UserPrefs.GetInt("Ball18_Lock", 0), UserPrefs.GetInt("Ball18_Open", 0), UserPrefs.GetInt("Ball18_Avl", 1), "doubleXPMission", 100);
-        storeBall[19] = new StoreItem(19, "Texture/ball_19", 70, UserPrefs.GetInt("Ball19_Price", 700000), 0, UserPrefs.GetInt("Ball19_Lock", 0), UserPrefs.GetInt("Ball19_Open", 0), UserPrefs.GetInt("Ball19_Avl", 1), "doubleXPMission", 100);
-        storeBall[20] = new StoreItem(20, "Texture/ball_20", 70, UserPrefs.GetInt("Ball20_Price", 700000), 0, UserPrefs.GetInt("Ball20_Lock", 0), UserPrefs.GetInt("Ball20_Open", 0), UserPrefs.GetInt("Ball20_Avl", 1), "doubleXPMulti", 100);
-        storeBall[21] = new StoreItem(21, "Texture/ball_21", 80, UserPrefs.GetInt("Ball21_Price", 700000), 0, UserPrefs.GetInt("Ball21_Lock", 0), UserPrefs.GetInt("Ball21_Open", 0), UserPrefs.GetInt("Ball21_Avl", 1), "doubleXPMulti", 100);
-        storeBall[22] = new StoreItem(22, "Texture/ball_22", 85, UserPrefs.GetInt("Ball22_Price", 800000), 0, UserPrefs.GetInt("Ball22_Lock", 0), UserPrefs.GetInt("Ball22_Open", 0), UserPrefs.GetInt("Ball22_Avl", 1), "doubleCoinMini", 100);
-        storeBall[23] = new StoreItem(23, "Texture/ball_23", 90, UserPrefs.GetInt("Ball23_Price", 1000000), 0, UserPrefs.GetInt("Ball23_Lock", 0), UserPrefs.GetInt("Ball23_Open", 0), UserPrefs.GetInt("Ball23_Avl", 1), "doubleCoinMini", 100);
-        storeBall[24] = new StoreItem(24, "Texture/ball_24", 90, UserPrefs.GetInt("Ball24_Price", 2000000), 0, UserPrefs.GetInt("Ball24_Lock", 0), UserPrefs.GetInt("Ball24_Open", 0), UserPrefs.GetInt("Ball24_Avl", 1), "doubleRewardMission", 100);
-        storeBall[25] = new StoreItem(25, "Texture/ball_25", 95, UserPrefs.GetInt("Ball25_Price", 3000000), 0, UserPrefs.GetInt("Ball25_Lock", 0), UserPrefs.GetInt("Ball25_Open", 0), UserPrefs.GetInt("Ball25_Avl", 1), "doubleRewardsMini", 100);
-        storeBall[26] = new StoreItem(26, "Texture/ball_26", 100, UserPrefs.GetInt("Ball26_Price", 5000000), 0, UserPrefs.GetInt("Ball26_Lock", 0), UserPrefs.GetInt("Ball26_Open", 0), UserPrefs.GetInt("Ball26_Avl", 1), "doubleAll", 100);
-        currentBall = UserPrefs.GetInt("Ball", 0);
+        storeBall[0] = new StoreItem(0, "Texture/ball_0", 0, PlayerPrefs.GetInt("Ball0_Price", 0), 0, PlayerPrefs.GetInt("Ball0_Lock", 0), PlayerPrefs.GetInt("Ball0_Open", 0), PlayerPrefs.GetInt("Ball0_Avl", 1), "", 50);
+        storeBall[1] = new StoreItem(1, "Texture/ball_1", 0, PlayerPrefs.GetInt("Ball1_Price", 0), 0, PlayerPrefs.GetInt("Ball1_Lock", 0), PlayerPrefs.GetInt("Ball1_Open", 0), PlayerPrefs.GetInt("Ball1_Avl", 1), "", 60);
+        storeBall[2] = new StoreItem(2, "Texture/ball_2", 0, PlayerPrefs.GetInt("Ball2_Price", 0), 0, PlayerPrefs.GetInt("Ball2_Lock", 0), PlayerPrefs.GetInt("Ball2_Open", 0), PlayerPrefs.GetInt("Ball2_Avl", 1), "", 65);
+        storeBall[3] = new StoreItem(3, "Texture/ball_3", 0, PlayerPrefs.GetInt("Ball3_Price", 0), 0, PlayerPrefs.GetInt("Ball3_Lock", 0), PlayerPrefs.GetInt("Ball3_Open", 0), PlayerPrefs.GetInt("Ball3_Avl", 1), "", 70);
+        storeBall[4] = new StoreItem(4, "Texture/ball_4", 0, PlayerPrefs.GetInt("Ball4_Price", 5000), 0, PlayerPrefs.GetInt("Ball4_Lock", 0), PlayerPrefs.GetInt("Ball4_Open", 0), PlayerPrefs.GetInt("Ball4_Avl", 1), "", 75);
+        storeBall[5] = new StoreItem(5, "Texture/ball_5", 0, PlayerPrefs.GetInt("Ball5_Price", 20000), 0, PlayerPrefs.GetInt("Ball5_Lock", 0), PlayerPrefs.GetInt("Ball5_Open", 0), PlayerPrefs.GetInt("Ball5_Avl", 1), "", 80);
+        storeBall[6] = new StoreItem(6, "Texture/ball_6", 0, PlayerPrefs.GetInt("Ball6_Price", 20000), 0, PlayerPrefs.GetInt("Ball6_Lock", 0), PlayerPrefs.GetInt("Ball6_Open", 0), PlayerPrefs.GetInt("Ball6_Avl", 1), "", 85);
+        storeBall[7] = new StoreItem(7, "Texture/ball_7", 12, PlayerPrefs.GetInt("Ball7_Price", 50000), 0, PlayerPrefs.GetInt("Ball7_Lock", 0), PlayerPrefs.GetInt("Ball7_Open", 0), PlayerPrefs.GetInt("Ball7_Avl", 1), "", 90);
+        storeBall[8] = new StoreItem(8, "Texture/ball_8", 15, PlayerPrefs.GetInt("Ball8_Price", 50000), 0, PlayerPrefs.GetInt("Ball8_Lock", 0), PlayerPrefs.GetInt("Ball8_Open", 0), PlayerPrefs.GetInt("Ball8_Avl", 1), "", 95);
+        storeBall[9] = new StoreItem(9, "Texture/ball_9", 21, PlayerPrefs.GetInt("Ball9_Price", 80000), 0, PlayerPrefs.GetInt("Ball9_Lock", 0), PlayerPrefs.GetInt("Ball9_Open", 0), PlayerPrefs.GetInt("Ball9_Avl", 1), "", 100);
+        storeBall[10] = new StoreItem(10, "Texture/ball_10", 27, PlayerPrefs.GetInt("Ball10_Price", 100000), 0, PlayerPrefs.GetInt("Ball10_Lock", 0), PlayerPrefs.GetInt("Ball10_Open", 0), PlayerPrefs.GetInt("Ball10_Avl", 1), "", 100);
+        storeBall[11] = new StoreItem(11, "Texture/ball_11", 30, PlayerPrefs.GetInt("Ball11_Price", 200000), 0, PlayerPrefs.GetInt("Ball11_Lock", 0), PlayerPrefs.GetInt("Ball11_Open", 0), PlayerPrefs.GetInt("Ball11_Avl", 1), "scoresDoubleInDribbling", 100);
+        storeBall[12] = new StoreItem(12, "Texture/ball_12", 35, PlayerPrefs.GetInt("Ball12_Price", 300000), 0, PlayerPrefs.GetInt("Ball12_Lock", 0), PlayerPrefs.GetInt("Ball12_Open", 0), PlayerPrefs.GetInt("Ball12_Avl", 1), "doubleCombo", 100);
+        storeBall[13] = new StoreItem(13, "Texture/ball_13", 40, PlayerPrefs.GetInt("Ball13_Price", 300000), 0, PlayerPrefs.GetInt("Ball13_Lock", 0), PlayerPrefs.GetInt("Ball13_Open", 0), PlayerPrefs.GetInt("Ball13_Avl", 1), "doubleCombo", 100);
+        storeBall[14] = new StoreItem(14, "Texture/ball_14", 40, PlayerPrefs.GetInt("Ball14_Price", 400000), 0, PlayerPrefs.GetInt("Ball14_Lock", 0), PlayerPrefs.GetInt("Ball14_Open", 0), PlayerPrefs.GetInt("Ball14_Avl", 1), "doubleBonus", 100);
+        storeBall[15] = new StoreItem(15, "Texture/ball_15", 50, PlayerPrefs.GetInt("Ball15_Price", 500000), 0, PlayerPrefs.GetInt("Ball15_Lock", 0), PlayerPrefs.GetInt("Ball15_Open", 0), PlayerPrefs.GetInt("Ball15_Avl", 1), "doubleBonus", 100);
+        storeBall[16] = new StoreItem(16, "Texture/ball_16", 50, PlayerPrefs.GetInt("Ball16_Price", 500000), 0, PlayerPrefs.GetInt("Ball16_Lock", 0), PlayerPrefs.GetInt("Ball16_Open", 0), PlayerPrefs.GetInt("Ball16_Avl", 1), "doubleCoinMission", 100);
+        storeBall[17] = new StoreItem(17, "Texture/ball_17", 65, PlayerPrefs.GetInt("Ball17_Price", 600000), 0, PlayerPrefs.GetInt("Ball17_Lock", 0), PlayerPrefs.GetInt("Ball17_Open", 0), PlayerPrefs.GetInt("Ball17_Avl", 1), "doubleCoinMission", 100);
+        storeBall[18] = new StoreItem(18, "Texture/ball_18", 65, PlayerPrefs.GetInt("Ball18_Price", 600000), 0, PlayerPrefs.GetInt("Ball18_Lock", 0), PlayerPrefs.GetInt("Ball18_Open", 0), PlayerPrefs.GetInt("Ball18_Avl", 1), "doubleXPMission", 100);
+        storeBall[19] = new StoreItem(19, "Texture/ball_19", 70, PlayerPrefs.GetInt("Ball19_Price", 700000), 0, PlayerPrefs.GetInt("Ball19_Lock", 0), PlayerPrefs.GetInt("Ball19_Open", 0), PlayerPrefs.GetInt("Ball19_Avl", 1), "doubleXPMission", 100);
+        storeBall[20] = new StoreItem(20, "Texture/ball_20", 70, PlayerPrefs.GetInt("Ball20_Price", 700000), 0, PlayerPrefs.GetInt("Ball20_Lock", 0), PlayerPrefs.GetInt("Ball20_Open", 0), PlayerPrefs.GetInt("Ball20_Avl", 1), "doubleXPMulti", 100);
+        storeBall[21] = new StoreItem(21, "Texture/ball_21", 80, PlayerPrefs.GetInt("Ball21_Price", 700000), 0, PlayerPrefs.GetInt("Ball21_Lock", 0), PlayerPrefs.GetInt("Ball21_Open", 0), PlayerPrefs.GetInt("Ball21_Avl", 1), "doubleXPMulti", 100);
+        storeBall[22] = new StoreItem(22, "Texture/ball_22", 85, PlayerPrefs.GetInt("Ball22_Price", 800000), 0, PlayerPrefs.GetInt("Ball22_Lock", 0), PlayerPrefs.GetInt("Ball22_Open", 0), PlayerPrefs.GetInt("Ball22_Avl", 1), "doubleCoinMini", 100);
+        storeBall[23] = new StoreItem(23, "Texture/ball_23", 90, PlayerPrefs.GetInt("Ball23_Price", 1000000), 0, PlayerPrefs.GetInt("Ball23_Lock", 0), PlayerPrefs.GetInt("Ball23_Open", 0), PlayerPrefs.GetInt("Ball23_Avl", 1), "doubleCoinMini", 100);
+        storeBall[24] = new StoreItem(24, "Texture/ball_24", 90, PlayerPrefs.GetInt("Ball24_Price", 2000000), 0, PlayerPrefs.GetInt("Ball24_Lock", 0), PlayerPrefs.GetInt("Ball24_Open", 0), PlayerPrefs.GetInt("Ball24_Avl", 1), "doubleRewardMission", 100);
+        storeBall[25] = new StoreItem(25, "Texture/ball_25", 95, PlayerPrefs.GetInt("Ball25_Price", 3000000), 0, PlayerPrefs.GetInt("Ball25_Lock", 0), PlayerPrefs.GetInt("Ball25_Open", 0), PlayerPrefs.GetInt("Ball25_Avl", 1), "doubleRewardsMini", 100);
+        storeBall[26] = new StoreItem(26, "Texture/ball_26", 100, PlayerPrefs.GetInt("Ball26_Price", 5000000), 0, PlayerPrefs.GetInt("Ball26_Lock", 0), PlayerPrefs.GetInt("Ball26_Open", 0), PlayerPrefs.GetInt("Ball26_Avl", 1), "doubleAll", 100);
+        currentBall = PlayerPrefs.GetInt("Ball", 0);
 
         // Each jersey entry is built with 0 as the fallback for its "_Avl" key, unlike the balls
         // and crampons, which use 1.
         storeJersey = new StoreItem[20];
-        storeJersey[0] = new StoreItem(0, "Texture/jersey_0", 0, UserPrefs.GetInt("Jersey0_Price", 0), 0, UserPrefs.GetInt("Jersey0_Lock", 0), UserPrefs.GetInt("Jersey0_Open", 0), UserPrefs.GetInt("Jersey0_Avl", 0));
-        storeJersey[1] = new StoreItem(1, "Texture/jersey_1", 0, UserPrefs.GetInt("Jersey1_Price", 0), 0, UserPrefs.GetInt("Jersey1_Lock", 0), UserPrefs.GetInt("Jersey1_Open", 0), UserPrefs.GetInt("Jersey1_Avl", 0));
-        storeJersey[2] = new StoreItem(2, "Texture/jersey_2", 0, UserPrefs.GetInt("Jersey2_Price", 0), 0, UserPrefs.GetInt("Jersey2_Lock", 0), UserPrefs.GetInt("Jersey2_Open", 0), UserPrefs.GetInt("Jersey2_Avl", 0));
-        storeJersey[3] = new StoreItem(3, "Texture/jersey_3", 0, UserPrefs.GetInt("Jersey3_Price", 0), 0, UserPrefs.GetInt("Jersey3_Lock", 0), UserPrefs.GetInt("Jersey3_Open", 0), UserPrefs.GetInt("Jersey3_Avl", 0));
-        storeJersey[4] = new StoreItem(4, "Texture/jersey_4", 0, UserPrefs.GetInt("Jersey4_Price", 0), 0, UserPrefs.GetInt("Jersey4_Lock", 0), UserPrefs.GetInt("Jersey4_Open", 0), UserPrefs.GetInt("Jersey4_Avl", 0));
-        storeJersey[5] = new StoreItem(5, "Texture/jersey_5", 0, UserPrefs.GetInt("Jersey5_Price", 0), 0, UserPrefs.GetInt("Jersey5_Lock", 0), UserPrefs.GetInt("Jersey5_Open", 0), UserPrefs.GetInt("Jersey5_Avl", 0));
-        storeJersey[6] = new StoreItem(6, "Texture/jersey_6", 0, UserPrefs.GetInt("Jersey6_Price", 0), 0, UserPrefs.GetInt("Jersey6_Lock", 0), UserPrefs.GetInt("Jersey6_Open", 0), UserPrefs.GetInt("Jersey6_Avl", 0));
-        storeJersey[7] = new StoreItem(7, "Texture/jersey_7", 0, UserPrefs.GetInt("Jersey7_Price", 0), 0, UserPrefs.GetInt("Jersey7_Lock", 0), UserPrefs.GetInt("Jersey7_Open", 0), UserPrefs.GetInt("Jersey7_Avl", 0));
-        storeJersey[8] = new StoreItem(8, "Texture/jersey_8", 0, UserPrefs.GetInt("Jersey8_Price", 0), 0, UserPrefs.GetInt("Jersey8_Lock", 0), UserPrefs.GetInt("Jersey8_Open", 0), UserPrefs.GetInt("Jersey8_Avl", 0));
-        storeJersey[9] = new StoreItem(9, "Texture/jersey_9", 10, UserPrefs.GetInt("Jersey9_Price", 75000), 0, UserPrefs.GetInt("Jersey9_Lock", 0), UserPrefs.GetInt("Jersey9_Open", 0), UserPrefs.GetInt("Jersey9_Avl", 0));
-        storeJersey[10] = new StoreItem(10, "Texture/jersey_10", 15, UserPrefs.GetInt("Jersey10_Price", 100000), 0, UserPrefs.GetInt("Jersey10_Lock", 0), UserPrefs.GetInt("Jersey10_Open", 0), UserPrefs.GetInt("Jersey10_Avl", 0));
-        storeJersey[11] = new StoreItem(11, "Texture/jersey_11", 20, UserPrefs.GetInt("Jersey11_Price", 150000), 0, UserPrefs.GetInt("Jersey11_Lock", 0), UserPrefs.GetInt("Jersey11_Open", 0), UserPrefs.GetInt("Jersey11_Avl", 0));
-        storeJersey[12] = new StoreItem(12, "Texture/jersey_12", 25, UserPrefs.GetInt("Jersey12_Price", 200000), 0, UserPrefs.GetInt("Jersey12_Lock", 0), UserPrefs.GetInt("Jersey12_Open", 0), UserPrefs.GetInt("Jersey12_Avl", 0));
-        storeJersey[13] = new StoreItem(13, "Texture/jersey_13", 30, UserPrefs.GetInt("Jersey13_Price", 300000), 0, UserPrefs.GetInt("Jersey13_Lock", 0), UserPrefs.GetInt("Jersey13_Open", 0), UserPrefs.GetInt("Jersey13_Avl", 0));
-        storeJersey[14] = new StoreItem(14, "Texture/jersey_14", 35, UserPrefs.GetInt("Jersey14_Price", 350000), 0, UserPrefs.GetInt("Jersey14_Lock", 0), UserPrefs.GetInt("Jersey14_Open", 0), UserPrefs.GetInt("Jersey14_Avl", 0));
-        storeJersey[15] = new StoreItem(15, "Texture/jersey_15", 40, UserPrefs.GetInt("Jersey15_Price", 400000), 0, UserPrefs.GetInt("Jersey15_Lock", 0), UserPrefs.GetInt("Jersey15_Open", 0), UserPrefs.GetInt("Jersey15_Avl", 0));
-        storeJersey[16] = new StoreItem(16, "Texture/jersey_16", 45, UserPrefs.GetInt("Jersey16_Price", 450000), 0, UserPrefs.GetInt("Jersey16_Lock", 0), UserPrefs.GetInt("Jersey16_Open", 0), UserPrefs.GetInt("Jersey16_Avl", 0));
-        storeJersey[17] = new StoreItem(17, "Texture/jersey_17", 50, UserPrefs.GetInt("Jersey17_Price", 500000), 0, UserPrefs.GetInt("Jersey17_Lock", 0), UserPrefs.GetInt("Jersey17_Open", 0), UserPrefs.GetInt("Jersey17_Avl", 0));
-        storeJersey[18] = new StoreItem(18, "Texture/jersey_18", 55, UserPrefs.GetInt("Jersey18_Price", 550000), 0, UserPrefs.GetInt("Jersey18_Lock", 0), UserPrefs.GetInt("Jersey18_Open", 0), UserPrefs.GetInt("Jersey18_Avl", 0));
-        storeJersey[19] = new StoreItem(19, "Texture/jersey_19", 60, UserPrefs.GetInt("Jersey19_Price", 600000), 0, UserPrefs.GetInt("Jersey19_Lock", 0), UserPrefs.GetInt("Jersey19_Open", 0), UserPrefs.GetInt("Jersey19_Avl", 0));
+        storeJersey[0] = new StoreItem(0, "Texture/jersey_0", 0, PlayerPrefs.GetInt("Jersey0_Price", 0), 0, PlayerPrefs.GetInt("Jersey0_Lock", 0), PlayerPrefs.GetInt("Jersey0_Open", 0), PlayerPrefs.GetInt("Jersey0_Avl", 0));
+        storeJersey[1] = new StoreItem(1, "Texture/jersey_1", 0, PlayerPrefs.GetInt("Jersey1_Price", 0), 0, PlayerPrefs.GetInt("Jersey1_Lock", 0), PlayerPrefs.GetInt("Jersey1_Open", 0), PlayerPrefs.GetInt("Jersey1_Avl", 0));
+        storeJersey[2] = new StoreItem(2, "Texture/jersey_2", 0, PlayerPrefs.GetInt("Jersey2_Price", 0), 0, PlayerPrefs.GetInt("Jersey2_Lock", 0), PlayerPrefs.GetInt("Jersey2_Open", 0), PlayerPrefs.GetInt("Jersey2_Avl", 0));
+        storeJersey[3] = new StoreItem(3, "Texture/jersey_3", 0, PlayerPrefs.GetInt("Jersey3_Price", 0), 0, PlayerPrefs.GetInt("Jersey3_Lock", 0), PlayerPrefs.GetInt("Jersey3_Open", 0), PlayerPrefs.GetInt("Jersey3_Avl", 0));
+        storeJersey[4] = new StoreItem(4, "Texture/jersey_4", 0, PlayerPrefs.GetInt("Jersey4_Price", 0), 0, PlayerPrefs.GetInt("Jersey4_Lock", 0), PlayerPrefs.GetInt("Jersey4_Open", 0), PlayerPrefs.GetInt("Jersey4_Avl", 0));
+        storeJersey[5] = new StoreItem(5, "Texture/jersey_5", 0, PlayerPrefs.GetInt("Jersey5_Price", 0), 0, PlayerPrefs.GetInt("Jersey5_Lock", 0), PlayerPrefs.GetInt("Jersey5_Open", 0), PlayerPrefs.GetInt("Jersey5_Avl", 0));
+        storeJersey[6] = new StoreItem(6, "Texture/jersey_6", 0, PlayerPrefs.GetInt("Jersey6_Price", 0), 0, PlayerPrefs.GetInt("Jersey6_Lock", 0), PlayerPrefs.GetInt("Jersey6_Open", 0), PlayerPrefs.GetInt("Jersey6_Avl", 0));
+        storeJersey[7] = new StoreItem(7, "Texture/jersey_7", 0, PlayerPrefs.GetInt("Jersey7_Price", 0), 0, PlayerPrefs.GetInt("Jersey7_Lock", 0), PlayerPrefs.GetInt("Jersey7_Open", 0), PlayerPrefs.GetInt("Jersey7_Avl", 0));
+        storeJersey[8] = new StoreItem(8, "Texture/jersey_8", 0, PlayerPrefs.GetInt("Jersey8_Price", 0), 0, PlayerPrefs.GetInt("Jersey8_Lock", 0), PlayerPrefs.GetInt("Jersey8_Open", 0), PlayerPrefs.GetInt("Jersey8_Avl", 0));
+        storeJersey[9] = new StoreItem(9, "Texture/jersey_9", 10, PlayerPrefs.GetInt("Jersey9_Price", 75000), 0, PlayerPrefs.GetInt("Jersey9_Lock", 0), PlayerPrefs.GetInt("Jersey9_Open", 0), PlayerPrefs.GetInt("Jersey9_Avl", 0));
+        storeJersey[10] = new StoreItem(10, "Texture/jersey_10", 15, PlayerPrefs.GetInt("Jersey10_Price", 100000), 0, PlayerPrefs.GetInt("Jersey10_Lock", 0), PlayerPrefs.GetInt("Jersey10_Open", 0), PlayerPrefs.GetInt("Jersey10_Avl", 0));
+        storeJersey[11] = new StoreItem(11, "Texture/jersey_11", 20, PlayerPrefs.GetInt("Jersey11_Price", 150000), 0, PlayerPrefs.GetInt("Jersey11_Lock", 0), PlayerPrefs.GetInt("Jersey11_Open", 0), PlayerPrefs.GetInt("Jersey11_Avl", 0));
+        storeJersey[12] = new StoreItem(12, "Texture/jersey_12", 25, PlayerPrefs.GetInt("Jersey12_Price", 200000), 0, PlayerPrefs.GetInt("Jersey12_Lock", 0), PlayerPrefs.GetInt("Jersey12_Open", 0), PlayerPrefs.GetInt("Jersey12_Avl", 0));
+        storeJersey[13] = new StoreItem(13, "Texture/jersey_13", 30, PlayerPrefs.GetInt("Jersey13_Price", 300000), 0, PlayerPrefs.GetInt("Jersey13_Lock", 0), PlayerPrefs.GetInt("Jersey13_Open", 0), PlayerPrefs.GetInt("Jersey13_Avl", 0));
+        storeJersey[14] = new StoreItem(14, "Texture/jersey_14", 35, PlayerPrefs.GetInt("Jersey14_Price", 350000), 0, PlayerPrefs.GetInt("Jersey14_Lock", 0), PlayerPrefs.GetInt("Jersey14_Open", 0), PlayerPrefs.GetInt("Jersey14_Avl", 0));
+        storeJersey[15] = new StoreItem(15, "Texture/jersey_15", 40, PlayerPrefs.GetInt("Jersey15_Price", 400000), 0, PlayerPrefs.GetInt("Jersey15_Lock", 0), PlayerPrefs.GetInt("Jersey15_Open", 0), PlayerPrefs.GetInt("Jersey15_Avl", 0));
+        storeJersey[16] = new StoreItem(16, "Texture/jersey_16", 45, PlayerPrefs.GetInt("Jersey16_Price", 450000), 0, PlayerPrefs.GetInt("Jersey16_Lock", 0), PlayerPrefs.GetInt("Jersey16_Open", 0), PlayerPrefs.GetInt("Jersey16_Avl", 0));
+        storeJersey[17] = new StoreItem(17, "Texture/jersey_17", 50, PlayerPrefs.GetInt("Jersey17_Price", 500000), 0, PlayerPrefs.GetInt("Jersey17_Lock", 0), PlayerPrefs.GetInt("Jersey17_Open", 0), PlayerPrefs.GetInt("Jersey17_Avl", 0));
+        storeJersey[18] = new StoreItem(18, "Texture/jersey_18", 55, PlayerPrefs.GetInt("Jersey18_Price", 550000), 0, PlayerPrefs.GetInt("Jersey18_Lock", 0), PlayerPrefs.GetInt("Jersey18_Open", 0), PlayerPrefs.GetInt("Jersey18_Avl", 0));
+        storeJersey[19] = new StoreItem(19, "Texture/jersey_19", 60, PlayerPrefs.GetInt("Jersey19_Price", 600000), 0, PlayerPrefs.GetInt("Jersey19_Lock", 0), PlayerPrefs.GetInt("Jersey19_Open", 0), PlayerPrefs.GetInt("Jersey19_Avl", 0));
         // On the first run, the jersey key is missing, so a random jersey from 0 to 7 is picked
         // and saved. From then on it stays fixed.
-        currentJersey = UserPrefs.GetInt("Jersey", UnityEngine.Random.Range(0, 8));
+        currentJersey = PlayerPrefs.GetInt("Jersey", UnityEngine.Random.Range(0, 8));
 
         storeCrampon = new StoreItem[7];
-        storeCrampon[0] = new StoreItem(0, "Texture/crampon_0", 0, UserPrefs.GetInt("Crampon0_Price", 0), 0, UserPrefs.GetInt("Crampon0_Lock", 0), UserPrefs.GetInt("Crampon0_Open", 0), UserPrefs.GetInt("Crampon0_Avl", 1), "", 50);
-        storeCrampon[1] = new StoreItem(1, "Texture/crampon_1", 0, UserPrefs.GetInt("Crampon1_Price", 0), 0, UserPrefs.GetInt("Crampon1_Lock", 0), UserPrefs.GetInt("Crampon1_Open", 0), UserPrefs.GetInt("Crampon1_Avl", 1), "", 65);
-        storeCrampon[2] = new StoreItem(2, "Texture/crampon_2", 10, UserPrefs.GetInt("Crampon2_Price", 30000), 0, UserPrefs.GetInt("Crampon2_Lock", 0), UserPrefs.GetInt("Crampon2_Open", 0), UserPrefs.GetInt("Crampon2_Avl", 1), "", 75);
-        storeCrampon[3] = new StoreItem(3, "Texture/crampon_3", 20, UserPrefs.GetInt("Crampon3_Price", 50000), 0, UserPrefs.GetInt("Crampon3_Lock", 0), UserPrefs.GetInt("Crampon3_Open", 0), UserPrefs.GetInt("Crampon3_Avl", 1), "", 80);
-        storeCrampon[4] = new StoreItem(4, "Texture/crampon_4", 40, UserPrefs.GetInt("Crampon4_Price", 100000), 0, UserPrefs.GetInt("Crampon4_Lock", 0), UserPrefs.GetInt("Crampon4_Open", 0), UserPrefs.GetInt("Crampon4_Avl", 1), "", 85);
-        storeCrampon[5] = new StoreItem(5, "Texture/crampon_5", 50, UserPrefs.GetInt("Crampon5_Price", 200000), 0, UserPrefs.GetInt("Crampon5_Lock", 0), UserPrefs.GetInt("Crampon5_Open", 0), UserPrefs.GetInt("Crampon5_Avl", 1), "", 90);
-        storeCrampon[6] = new StoreItem(6, "Texture/crampon_6", 60, UserPrefs.GetInt("Crampon6_Price", 350000), 0, UserPrefs.GetInt("Crampon6_Lock", 0), UserPrefs.GetInt("Crampon6_Open", 0), UserPrefs.GetInt("Crampon6_Avl", 1), "", 100);
+        storeCrampon[0] = new StoreItem(0, "Texture/crampon_0", 0, PlayerPrefs.GetInt("Crampon0_Price", 0), 0, PlayerPrefs.GetInt("Crampon0_Lock", 0), PlayerPrefs.GetInt("Crampon0_Open", 0), PlayerPrefs.GetInt("Crampon0_Avl", 1), "", 50);
+        storeCrampon[1] = new StoreItem(1, "Texture/crampon_1", 0, PlayerPrefs.GetInt("Crampon1_Price", 0), 0, PlayerPrefs.GetInt("Crampon1_Lock", 0), PlayerPrefs.GetInt("Crampon1_Open", 0), PlayerPrefs.GetInt("Crampon1_Avl", 1), "", 65);
+        storeCrampon[2] = new StoreItem(2, "Texture/crampon_2", 10, PlayerPrefs.GetInt("Crampon2_Price", 30000), 0, PlayerPrefs.GetInt("Crampon2_Lock", 0), PlayerPrefs.GetInt("Crampon2_Open", 0), PlayerPrefs.GetInt("Crampon2_Avl", 1), "", 75);
+        storeCrampon[3] = new StoreItem(3, "Texture/crampon_3", 20, PlayerPrefs.GetInt("Crampon3_Price", 50000), 0, PlayerPrefs.GetInt("Crampon3_Lock", 0), PlayerPrefs.GetInt("Crampon3_Open", 0), PlayerPrefs.GetInt("Crampon3_Avl", 1), "", 80);
+        storeCrampon[4] = new StoreItem(4, "Texture/crampon_4", 40, PlayerPrefs.GetInt("Crampon4_Price", 100000), 0, PlayerPrefs.GetInt("Crampon4_Lock", 0), PlayerPrefs.GetInt("Crampon4_Open", 0), PlayerPrefs.GetInt("Crampon4_Avl", 1), "", 85);
+        storeCrampon[5] = new StoreItem(5, "Texture/crampon_5", 50, PlayerPrefs.GetInt("Crampon5_Price", 200000), 0, PlayerPrefs.GetInt("Crampon5_Lock", 0), PlayerPrefs.GetInt("Crampon5_Open", 0), PlayerPrefs.GetInt("Crampon5_Avl", 1), "", 90);
+        storeCrampon[6] = new StoreItem(6, "Texture/crampon_6", 60, PlayerPrefs.GetInt("Crampon6_Price", 350000), 0, PlayerPrefs.GetInt("Crampon6_Lock", 0), PlayerPrefs.GetInt("Crampon6_Open", 0), PlayerPrefs.GetInt("Crampon6_Avl", 1), "", 100);
         // This saves 0 when no crampon is stored. After it runs, the key exists, so the random
         // default in the currentCrampon getter no longer applies.
-        currentCrampon = UserPrefs.GetInt("Crampon", 0);
+        currentCrampon = PlayerPrefs.GetInt("Crampon", 0);
 
-        // The face entries are built only from literals and read no UserPrefs keys. Their ids do
+        // The face entries are built only from literals and read no PlayerPrefs keys. Their ids do
         // not match their array positions from index 6 onward.
         storeSkin = new StoreItem[20];
         storeSkin[0] = new StoreItem(0, "Texture/futbolcu_surat01", 0, 0, 0, 0, 1);
@@ -599,7 +599,7 @@ public class Setting
         storeSkin[18] = new StoreItem(4, "Texture/futbolcu_surat19", 0, 0, 0, 0, 1);
         storeSkin[19] = new StoreItem(5, "Texture/futbolcu_surat20", 0, 0, 0, 0, 1);
         // On the first run, one of the 20 faces (0 to 19) is chosen at random and saved.
-        currentSkin = UserPrefs.GetInt("Skin", UnityEngine.Random.Range(0, 20));
+        currentSkin = PlayerPrefs.GetInt("Skin", UnityEngine.Random.Range(0, 20));
     }
 
     /// <summary>
@@ -640,7 +640,7 @@ public class Setting
         for (int k = 0; k < kinds.Length; k++)
             for (int n = 0; n < lists[k].Length; n++)
                 foreach (string field in new string[] { "_Price", "_Lock", "_Open", "_Avl" })
-                    UserPrefs.DeleteKey(kinds[k] + n + field);
+                    PlayerPrefs.DeleteKey(kinds[k] + n + field);
 
         SetStoreItems();
     }
@@ -665,9 +665,9 @@ public class Setting
         activeMissionsDone = new int[5];
         // levelCycle starts at 1. It goes up each time missionIndex runs past the end of the
         // mission list, and each cycle scales the mission targets in GetNextMission.
-        levelCycle = UserPrefs.GetInt("levelCycle", 1);
+        levelCycle = PlayerPrefs.GetInt("levelCycle", 1);
         activeMissions = new ActiveMission[5];
-		missionIndex = UserPrefs.GetInt("missionIndex", 0);
+		missionIndex = PlayerPrefs.GetInt("missionIndex", 0);
         
         int counter = 0;
         do {
@@ -686,10 +686,10 @@ public class Setting
                 // The global key index is missionIndex + i + (levelCycle - 1) * list length, so
                 // each mission in each cycle has its own key. For example, with a 30-entry list,
                 // cycle 2, missionIndex 5 and i = 0, the key is "mission_35_hasDone".
-                cMission.hasDone = UserPrefs.GetInt("mission_" + (missionIndex + i + ((levelCycle - 1) * Mission.MissionList.Length)) + "_hasDone", 0);
+                cMission.hasDone = PlayerPrefs.GetInt("mission_" + (missionIndex + i + ((levelCycle - 1) * Mission.MissionList.Length)) + "_hasDone", 0);
                 activeMissionsDone[i] = cMission.hasDone;
                 
-                cMission.hasRewardGiven = UserPrefs.GetInt("mission_" + (missionIndex + i + ((levelCycle - 1) * Mission.MissionList.Length)) + "_hasRewardGiven", 0);
+                cMission.hasRewardGiven = PlayerPrefs.GetInt("mission_" + (missionIndex + i + ((levelCycle - 1) * Mission.MissionList.Length)) + "_hasRewardGiven", 0);
                 activeMissions[i] = cMission;
 
                 // counter counts the slots that still need work, meaning not done or not yet
@@ -722,11 +722,11 @@ public class Setting
     {
         for(int i = 0; i < 5; i++)
         {
-            UserPrefs.SetInt("mission_" + (missionIndex + i + ((levelCycle - 1) * Mission.MissionList.Length)) + "_hasDone", activeMissions[i].hasDone);
-            UserPrefs.SetInt("mission_" + (missionIndex + i + ((levelCycle - 1) * Mission.MissionList.Length)) + "_hasRewardGiven", activeMissions[i].hasRewardGiven);
+            PlayerPrefs.SetInt("mission_" + (missionIndex + i + ((levelCycle - 1) * Mission.MissionList.Length)) + "_hasDone", activeMissions[i].hasDone);
+            PlayerPrefs.SetInt("mission_" + (missionIndex + i + ((levelCycle - 1) * Mission.MissionList.Length)) + "_hasRewardGiven", activeMissions[i].hasRewardGiven);
         }
         
-        UserPrefs.SetInt("missionIndex", missionIndex);
+        PlayerPrefs.SetInt("missionIndex", missionIndex);
     }
 
     /// <summary>
@@ -838,7 +838,7 @@ public class Setting
     /// </summary>
     public static void GetNewForCompleteds()
     {
-        UserPrefs.SetInt("missionIndex", missionIndex + 5);
+        PlayerPrefs.SetInt("missionIndex", missionIndex + 5);
         InitMissions();
     }
 

@@ -6,14 +6,14 @@ public class InitTests : SettingTestBase
     [Fact]
     public void FirstRunSetsUpEverythingAndSecondRunKeepsIt()
     {
-        UserPrefs.SetInt("Difficulty", 2);
+        PlayerPrefs.SetInt("Difficulty", 2);
 
         Setting.Init();
 
         Assert.True(Setting.isInit);
         Assert.Equal(5, Setting.activeMissions.Length);
         Assert.Equal(SleepTimeout.NeverSleep, Screen.sleepTimeout);
-        Assert.Equal(1, UserPrefs.GetInt("Run", 0));
+        Assert.Equal(1, PlayerPrefs.GetInt("Run", 0));
         Assert.Equal(SalePackage.StarterPack, Setting.currentSalePackage);
         Assert.InRange(Setting.salePackageEndTime - Now(), 2 * 24 * 3600 - 5, 2 * 24 * 3600);
         Assert.Equal(2, Setting.currentDifficulty);
@@ -33,7 +33,7 @@ public class InitTests : SettingTestBase
         Setting.currentSalePackage = SalePackage.None;
         Setting.Init();
 
-        Assert.Equal(2, UserPrefs.GetInt("Run", 0));
+        Assert.Equal(2, PlayerPrefs.GetInt("Run", 0));
         Assert.Equal(name, Setting.playerName);
         Assert.Equal(SalePackage.StarterPack, Setting.currentSalePackage);
         Assert.Equal(endTime, Setting.salePackageEndTime);
@@ -60,7 +60,7 @@ public class InitTests : SettingTestBase
 
         Setting.Init();
 
-        Assert.Equal("Striker", UserPrefs.GetString("PlayerName", string.Empty));
+        Assert.Equal("Striker", PlayerPrefs.GetString("PlayerName", string.Empty));
     }
 
     [Theory]
@@ -73,20 +73,20 @@ public class InitTests : SettingTestBase
     public void SaleOfferMovesAlongAfterTheFirstRun(SalePackage stored, int endFromNow, SalePackage expected, bool rotated)
     {
         int storedEnd = Now() + endFromNow;
-        UserPrefs.SetInt("Run", 1);
-        UserPrefs.SetInt("currentSalePackage", (int)stored);
-        UserPrefs.SetInt("salePackageEndTime", storedEnd);
+        PlayerPrefs.SetInt("Run", 1);
+        PlayerPrefs.SetInt("currentSalePackage", (int)stored);
+        PlayerPrefs.SetInt("salePackageEndTime", storedEnd);
 
         Setting.Init();
 
         Assert.Equal(expected, Setting.currentSalePackage);
-        Assert.Equal(rotated ? (int)expected : (int)stored, UserPrefs.GetInt("currentSalePackage", 0));
+        Assert.Equal(rotated ? (int)expected : (int)stored, PlayerPrefs.GetInt("currentSalePackage", 0));
         if (rotated)
             Assert.InRange(Setting.salePackageEndTime - Now(), 24 * 3600 - 5, 24 * 3600);
         else if (expected == SalePackage.None)
             Assert.Equal(0, Setting.salePackageEndTime);
         else
             Assert.Equal(storedEnd, Setting.salePackageEndTime);
-        Assert.Equal(rotated ? Setting.salePackageEndTime : storedEnd, UserPrefs.GetInt("salePackageEndTime", 0));
+        Assert.Equal(rotated ? Setting.salePackageEndTime : storedEnd, PlayerPrefs.GetInt("salePackageEndTime", 0));
     }
 }

@@ -14,8 +14,8 @@ public class MissionTests : SettingTestBase
     {
         for (int i = firstKey; i < firstKey + 5; i++)
         {
-            UserPrefs.SetInt("mission_" + i + "_hasDone", 1);
-            UserPrefs.SetInt("mission_" + i + "_hasRewardGiven", rewarded ? 1 : 0);
+            PlayerPrefs.SetInt("mission_" + i + "_hasDone", 1);
+            PlayerPrefs.SetInt("mission_" + i + "_hasRewardGiven", rewarded ? 1 : 0);
         }
     }
 
@@ -31,14 +31,14 @@ public class MissionTests : SettingTestBase
         MarkBlock(5, true);
         Setting.Init();
         Assert.Equal(10, Setting.missionIndex);
-        Assert.Equal(10, UserPrefs.GetInt("missionIndex", 0));
+        Assert.Equal(10, PlayerPrefs.GetInt("missionIndex", 0));
         Assert.Equal(Mission.MissionList[10].mission.missionID, Setting.activeMissions[0].missionID);
     }
 
     [Fact]
     public void IndexPastTheListWrapsIntoLaterCyclesAndScalesTargets()
     {
-        UserPrefs.SetInt("missionIndex", 2 * ListLength + 25);
+        PlayerPrefs.SetInt("missionIndex", 2 * ListLength + 25);
 
         Setting.Init();
 
@@ -63,10 +63,10 @@ public class MissionTests : SettingTestBase
 
         Setting.CompleteMission(2);
         Assert.Equal(1, Setting.activeMissions[2].hasDone);
-        Assert.Equal(1, UserPrefs.GetInt("mission_2_hasDone", 0));
-        UserPrefs.SetInt("mission_2_hasDone", 0);
+        Assert.Equal(1, PlayerPrefs.GetInt("mission_2_hasDone", 0));
+        PlayerPrefs.SetInt("mission_2_hasDone", 0);
         Setting.CompleteMission(2);
-        Assert.Equal(0, UserPrefs.GetInt("mission_2_hasDone", 0));
+        Assert.Equal(0, PlayerPrefs.GetInt("mission_2_hasDone", 0));
 
         Setting.GetNewForCompleteds();
         Assert.Equal(5, Setting.missionIndex);

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Text.Json;
+using UnityEngine;
 using Xunit;
 
 public class StoreTests : SettingTestBase
@@ -12,10 +13,10 @@ public class StoreTests : SettingTestBase
     [Fact]
     public void StoredValuesReplaceBuiltInOnesUntilReset()
     {
-        UserPrefs.SetInt("Ball4_Price", 42);
-        UserPrefs.SetInt("Ball5_Avl", 0);
-        UserPrefs.SetInt("Jersey3_Avl", 1);
-        UserPrefs.SetInt("Crampon2_Lock", 1);
+        PlayerPrefs.SetInt("Ball4_Price", 42);
+        PlayerPrefs.SetInt("Ball5_Avl", 0);
+        PlayerPrefs.SetInt("Jersey3_Avl", 1);
+        PlayerPrefs.SetInt("Crampon2_Lock", 1);
         Setting.Init();
 
         Dictionary<string, int> items = ItemsAvl();
@@ -33,6 +34,6 @@ public class StoreTests : SettingTestBase
         Assert.Equal(20000, items["Ball5"]);
         Assert.False(items.ContainsKey("Jersey3"));
         Assert.Equal(0, Setting.storeCrampon[2].locked);
-        Assert.Equal(-1, UserPrefs.GetInt("Ball4_Price", -1));
+        Assert.Equal(-1, PlayerPrefs.GetInt("Ball4_Price", -1));
     }
 }
