@@ -853,7 +853,7 @@ public class Setting
         string t;
         foreach (MissionListItem item in Mission.MissionList)
         {
-            t = UnityEngine.PlayerPrefs.GetString("language");
+            t = PlayerPrefs.GetString("language");
             string msg = ""; 
 			
 			if(t == "EN"){
